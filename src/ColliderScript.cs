@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// All handlers are empty.
+/// </summary>
+public class ColliderScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnCollisionEnter(Collision collision)
+	{
+		
+	}
+}
