@@ -1,0 +1,10 @@
+public class NotEnoughCoinsDialog : Dialog
+{
+		public void OnGUI ()
+		{
+				DrawMessage ("Not enough coins to unlock this bus.");
+				if (DrawButton (340, "OK")) {
+						Hide ();
+				}
+		}
+}

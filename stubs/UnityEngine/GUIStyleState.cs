@@ -1,0 +1,8 @@
+// Stand-in for Unity's GUIStyleState.
+namespace UnityEngine
+{
+	public class GUIStyleState
+	{
+		public Texture2D background;
+	}
+}

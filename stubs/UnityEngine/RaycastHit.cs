@@ -1,0 +1,8 @@
+// Stand-in for Unity's RaycastHit.
+namespace UnityEngine
+{
+	public struct RaycastHit
+	{
+		public Collider collider;
+	}
+}
