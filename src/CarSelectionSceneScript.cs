@@ -228,8 +228,7 @@ public class CarSelectionSceneScript : MonoBehaviour
 			noCoinsDialog.NoCoins_Button_Morecoins_OnClick += NoCoins_Button_Morecoins_OnClick;
 			
 			notEnoughCashDialog = new NotEnoughCashDialog ();
-			// The cash dialog's OK shares the coins "later" handler, which hides noCoinsDialog,
-			// not this one.
+			// The cash dialog's OK shares the coins "later" handler, which hides both dialogs.
 			notEnoughCashDialog.NoCash_Button_Ok_OnClick += NoCoins_Button_Later_OnClick;
 			
 			notEnoughCoinsDialog = new NotEnoughCoinsDialog ();
@@ -250,6 +249,7 @@ public class CarSelectionSceneScript : MonoBehaviour
 		{
 			Play_ButtonClickSound ();
 			noCoinsDialog.Hide ();
+			notEnoughCashDialog.Hide ();
 			enableGUI = true;
 		}
 		

@@ -23,6 +23,7 @@ public class CoinScript : MonoBehaviour
 				
 				collided = false;
 				sound_coinGrab = (AudioClip)Resources.Load ("Sounds/CoinGrab", typeof(AudioClip));
+				Coin_Tick += ToggleDestroy;
 		
 				transform.gameObject.AddComponent (typeof(AudioSource));
 		}
@@ -107,7 +108,6 @@ public class CoinScript : MonoBehaviour
 				if (!IsCollided ()) {
 						transform.parent.animation.Play ("CoinCollisionAnimation");
 						audio.PlayOneShot (sound_coinGrab);
-						// Throws if nobody has subscribed to Coin_Tick.
 						Coin_Tick (1);
 						SetCollided (true);
 				}

@@ -70,6 +70,7 @@ public class LevelEnder : MonoBehaviour {
 			// session writes "Lock1" = 2, the next "Lock2".
 			level++;
              PlayerPrefs.SetInt("Lock" + level , 2);
+             PlayerPrefs.SetInt("Levels Unlocked", Mathf.Max(PlayerPrefs.GetInt("Levels Unlocked", 1), PlayerPrefs.GetInt("Selected Level") + 1));
             objectiveComplete.SetActive(true);
             canvas.SetActive(true);
             // Making the bus kinematic stops its physics while the complete screen is up.

@@ -81,6 +81,7 @@ public class NewLevelSelection : MonoBehaviour
         totalUnlockedLevels = PlayerPrefs.GetInt("Levels Unlocked", 1);
         // The unlock count must be read first because CheckUnlockedLevels compares against it.
         CheckUnlockedLevels();
+        ButtonsAnimation();
 
         PlayerPrefs.SetInt("ChartBoastPart", 1);
         MelrovikAds.logScreen("Level Selection Scene");
@@ -150,7 +151,6 @@ public class NewLevelSelection : MonoBehaviour
     public void LevelButtonClick( int levelNum )
     {
         audio.Play();
-        LoadingScreen46.show();
 
      
         // Taps on levels above the unlocked count are ignored.
@@ -158,6 +158,7 @@ public class NewLevelSelection : MonoBehaviour
         {
             return;
         }
+        LoadingScreen46.show();
 
         selectedLevel = levelNum ;
         PlayerPrefs.SetInt( "Selected Level" ,  levelNum );

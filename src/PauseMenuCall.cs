@@ -17,6 +17,7 @@ public class PauseMenuCall : MonoBehaviour {
     public GameObject pauseCanvas;
  
     public  GameObject   objscreen;
+    private GameObject control;
 
 
 
@@ -40,6 +41,7 @@ public class PauseMenuCall : MonoBehaviour {
         left.SetActive(true);
         right.SetActive(true);
         pause.SetActive(true);
+        control.SetActive(true);
 
         if (objscreen.activeSelf)
         {
@@ -59,8 +61,8 @@ public class PauseMenuCall : MonoBehaviour {
     {
         Time.timeScale = 0f;
         pauseCanvas.SetActive(true);
-        // Controls are found by name while active. Once disabled, Find can no longer see them.
-        GameObject control = GameObject.Find("Controls");
+        // Controls are found by name while active and kept, since Find cannot see them once disabled.
+        control = GameObject.Find("Controls");
         control.SetActive(false);
         ambulance = GameObject.Find("PickupRed");
         ambulance.rigidbody.isKinematic = true;
