@@ -96,7 +96,7 @@ public static class Scenes
 
 	static void MainMenu ()
 	{
-		Camera ("Main Camera");
+		Camera ("MainCamera");
 		string[] tags = { "LAMBO", "POLICE", "SLR", "GTO" };
 		for (int i = 0; i < tags.Length; i++) {
 			GameObject car = Make (tags [i], null, -300 + 200 * i, 50);
@@ -213,7 +213,7 @@ public static class Scenes
 	static void Level02 ()
 	{
 		Level2Starting intro = Make ("Level2Starting").AddComponent<Level2Starting> ();
-		intro.MainCamera = Camera ("Main Camera");
+		intro.MainCamera = Camera ("MainCamera");
 		intro.DummyCam = Camera ("DummyCam", "Untagged");
 		intro.canVas = Make ("Canvas");
 		intro.PatientParker = Make ("Patient");
@@ -234,7 +234,7 @@ public static class Scenes
 	static void Level03 ()
 	{
 		Level3GamePLay game = Make ("Level3GamePlay").AddComponent<Level3GamePLay> ();
-		game.MainCamera = Camera ("Main Camera");
+		game.MainCamera = Camera ("MainCamera");
 		game.MainCamera.AddComponent<SmoothFollowCSharp> ();
 		game.DummyCam = Camera ("DummyCam", "Untagged");
 		game.canVas = Make ("Canvas");

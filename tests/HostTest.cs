@@ -22,6 +22,7 @@ public abstract class HostTest
 		Engine.ClearScene (-1, "");
 		Time.timeScale = 1;
 		LevelEnder.level = 0;
+		GameConstants.Delivered = false;
 	}
 
 	protected void Run (params string[] lines)

@@ -27,6 +27,7 @@ public class Level01Test : HostTest
 		Assert.False (Named ("Controls").activeSelf);
 		Assert.True (Get<Rigidbody> ("PickupRed").isKinematic);
 		Assert.Equal (5, PlayerPrefs.GetInt ("Levels Unlocked"));
+		Assert.Equal (3, output.ToString ().Split ("destroyBanners").Length - 1);
 	}
 
 	[Fact]
@@ -77,7 +78,6 @@ public class Level01Test : HostTest
 	[Fact]
 	public void NightLevelsGetNightSkyGreyLightAndRain ()
 	{
-		RenderSettings.skybox = null;
 		Run ("pref Selected Level 2", "load Level01");
 		Assert.False (Named ("Rain1").activeSelf);
 		Assert.Null (RenderSettings.skybox);
@@ -111,7 +111,6 @@ public class Level01Test : HostTest
 		Assert.Null (Get<Tutorial> ("PickupRed"));
 		Assert.False (Named ("AccelPrompt").activeSelf);
 		Assert.True (Named ("Pause").activeSelf);
-		GameConstants.Delivered = false;
 	}
 
 	[Fact]

@@ -9,10 +9,10 @@ public class RescueTest : HostTest
 	{
 		Run ("load Level02", "frames 3");
 		Assert.True (Named ("DummyCam").activeSelf);
-		Assert.False (Named ("Main Camera").activeSelf || Named ("Canvas").activeSelf || Named ("Patient").activeSelf);
+		Assert.False (Named ("MainCamera").activeSelf || Named ("Canvas").activeSelf || Named ("Patient").activeSelf);
 		Run ("send Level2Starting doneAnimating");
 		Assert.False (Named ("DummyCam").activeSelf);
-		Assert.True (Named ("Main Camera").activeSelf && Named ("Canvas").activeSelf && Named ("Patient").activeSelf);
+		Assert.True (Named ("MainCamera").activeSelf && Named ("Canvas").activeSelf && Named ("Patient").activeSelf);
 		Assert.True (Named ("ObjectiveScreen").activeSelf);
 	}
 
@@ -23,7 +23,7 @@ public class RescueTest : HostTest
 		Assert.False (Named ("Fire").activeSelf);
 		Assert.True (Named ("SmokeTrail").activeSelf);
 		Run ("send Level3GamePlay doneAnimating");
-		Assert.True (Named ("Fire").activeSelf && Named ("Main Camera").activeSelf && Named ("ObjectiveScreen").activeSelf);
+		Assert.True (Named ("Fire").activeSelf && Named ("MainCamera").activeSelf && Named ("ObjectiveScreen").activeSelf);
 		Assert.False (Named ("SmokeTrail").activeSelf || Named ("DummyCam").activeSelf);
 	}
 
@@ -34,14 +34,14 @@ public class RescueTest : HostTest
 		Assert.True (Named ("GamePlaySound").activeSelf);
 		Run ("trigger CheckPoint Boat");
 		Assert.False (Named ("GamePlaySound").activeSelf || Named ("Buttons").activeSelf);
-		Assert.False (Get<MeshRenderer> ("CheckPoint").enabled || Get<SmoothFollowCSharp> ("Main Camera").enabled);
+		Assert.False (Get<MeshRenderer> ("CheckPoint").enabled || Get<SmoothFollowCSharp> ("MainCamera").enabled);
 		Assert.True (Get<Rigidbody> ("FireRescue").isKinematic && StaticVariables.isCameraMove);
 		Run ("frames 60");
-		Assert.Equal (new Vector3 (8, 0, -10), Named ("Main Camera").transform.position);
+		Assert.Equal (new Vector3 (8, 0, -10), Named ("MainCamera").transform.position);
 		Assert.False (Named ("Bars").activeSelf);
 		Run ("frames 40");
 		Assert.True (Named ("Bars").activeSelf && Named ("SideCamera").activeSelf);
-		Assert.False (Named ("Main Camera").activeSelf || StaticVariables.isCameraMove);
+		Assert.False (Named ("MainCamera").activeSelf || StaticVariables.isCameraMove);
 	}
 
 	[Fact]

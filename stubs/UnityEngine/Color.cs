@@ -15,10 +15,5 @@ namespace UnityEngine
 
 		public static Color gray { get { return new Color (0.5f, 0.5f, 0.5f, 1); } }
 		public static Color grey { get { return gray; } }
-
-		public override string ToString ()
-		{
-			return string.Format ("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-		}
 	}
 }

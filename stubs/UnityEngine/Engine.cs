@@ -30,6 +30,8 @@ namespace UnityEngine
 			Drawn.Clear ();
 			loadRequest = null;
 			Time.time = 0;
+			RenderSettings.skybox = null;
+			RenderSettings.ambientLight = new Color ();
 			SetInput (Vector3.zero, false, false, KeyCode.None);
 			Application.loadedLevel = index;
 			Application.loadedLevelName = name;

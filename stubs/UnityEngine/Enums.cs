@@ -1,15 +1,15 @@
 // Stand-ins for the Unity enumerations that the scripts name.
 namespace UnityEngine
 {
-	public enum KeyCode { None, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, Space, Return }
+	public enum KeyCode { None, Escape, UpArrow }
 
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+	public enum FontStyle { Normal, Bold }
 
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+	public enum ScreenOrientation { Unknown, LandscapeLeft }
 
-	public enum RuntimePlatform { LinuxPlayer, WindowsPlayer, OSXPlayer, Android, IPhonePlayer }
+	public enum RuntimePlatform { LinuxPlayer, Android }
 
-	public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
+	public enum NavMeshPathStatus { PathComplete }
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 }

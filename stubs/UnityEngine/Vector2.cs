@@ -10,5 +10,10 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 		}
+
+		public override string ToString ()
+		{
+			return string.Format ("({0:F2}, {1:F2})", x, y);
+		}
 	}
 }
