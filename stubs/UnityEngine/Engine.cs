@@ -24,8 +24,7 @@ namespace UnityEngine
 
 		public static void ClearScene (int index, string name)
 		{
-			objects.ForEach (o => o.destroyed = true);
-			objects = new List<GameObject> ();
+			objects.ToList ().ForEach (o => Object.Destroy (o));
 			invokes.Clear ();
 			Drawn.Clear ();
 			loadRequest = null;

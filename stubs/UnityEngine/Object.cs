@@ -19,6 +19,7 @@ namespace UnityEngine
 					Destroy (go.transform.GetChild (0).gameObject);
 				}
 				go.transform.parent = null;
+				go.components.ForEach (c => c.destroyed = true);
 				Engine.objects.Remove (go);
 			} else if (obj is Component) {
 				((Component)obj).gameObject.components.Remove ((Component)obj);
