@@ -325,7 +325,7 @@ public class CarSelectionSceneScript : MonoBehaviour
 				
 				/*Engine bar*/
 
-				GUI.DrawTexture (new Rect (Utils.getX (32), Utils.getY (383), Mathf.Lerp (oldEngineValue, (carEngineValues [currentIndex] * Utils.getX (bar_steering.width + 50)) / 100, time.GetElapsedSeconds ()), Utils.getY (bar_steering.height)), bar_steering);
+				GUI.DrawTexture (new Rect (Utils.getX (32), Utils.getY (383), Mathf.Lerp (oldEngineValue, (carEngineValues [currentIndex] * Utils.getX (bar_engine.width + 50)) / 100, time.GetElapsedSeconds ()), Utils.getY (bar_engine.height)), bar_engine);
 				
 				
 				
@@ -349,10 +349,9 @@ public class CarSelectionSceneScript : MonoBehaviour
 						time.reset ();
 						
 						// The bar animates from the old car's width to the new one; time.reset
-						// restarts the Lerp factor at 0. The start width uses /100 with no +40
-						// padding, so the steering bar can jump on its first frame.
-						oldSteerValue = ((carSteerValues [currentIndex] * Utils.getX (bar_steering.width)) / 100);
-						oldEngineValue = ((carEngineValues [currentIndex] * Utils.getX (bar_steering.width)) / 100);
+						// restarts the Lerp factor at 0.
+						oldSteerValue = ((carSteerValues [currentIndex] * Utils.getX (bar_steering.width + 40)) / 50);
+						oldEngineValue = ((carEngineValues [currentIndex] * Utils.getX (bar_engine.width + 50)) / 100);
 						
 						previousIndex = currentIndex;
 						currentIndex++;
@@ -378,8 +377,8 @@ public class CarSelectionSceneScript : MonoBehaviour
 						
 						time.reset ();
 						
-						oldSteerValue = ((carSteerValues [currentIndex] * Utils.getX (bar_steering.width)) / 100);
-						oldEngineValue = ((carEngineValues [currentIndex] * Utils.getX (bar_steering.width)) / 100);
+						oldSteerValue = ((carSteerValues [currentIndex] * Utils.getX (bar_steering.width + 40)) / 50);
+						oldEngineValue = ((carEngineValues [currentIndex] * Utils.getX (bar_engine.width + 50)) / 100);
 						
 						previousIndex = currentIndex;
 						currentIndex--;

@@ -66,9 +66,8 @@ public class LevelEnder : MonoBehaviour {
 
 			count++;
 			count++;
-			// `level` is static, so it carries across scene loads. The first completion in a
-			// session writes "Lock1" = 2, the next "Lock2".
-			level++;
+			// Completing the selected level N writes "LockN" = 2.
+			level = PlayerPrefs.GetInt("Selected Level");
              PlayerPrefs.SetInt("Lock" + level , 2);
              PlayerPrefs.SetInt("Levels Unlocked", Mathf.Max(PlayerPrefs.GetInt("Levels Unlocked", 1), PlayerPrefs.GetInt("Selected Level") + 1));
             objectiveComplete.SetActive(true);

@@ -27,6 +27,7 @@ public class Level01Test : HostTest
 		Assert.False (Named ("Controls").activeSelf);
 		Assert.True (Get<Rigidbody> ("PickupRed").isKinematic);
 		Assert.Equal (5, PlayerPrefs.GetInt ("Levels Unlocked"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("Lock4"));
 		Assert.Equal (3, output.ToString ().Split ("destroyBanners").Length - 1);
 	}
 
