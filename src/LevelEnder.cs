@@ -69,7 +69,7 @@ public class LevelEnder : MonoBehaviour {
 			// Completing the selected level N writes "LockN" = 2.
 			level = PlayerPrefs.GetInt("Selected Level");
              PlayerPrefs.SetInt("Lock" + level , 2);
-             PlayerPrefs.SetInt("Levels Unlocked", Mathf.Max(PlayerPrefs.GetInt("Levels Unlocked", 1), PlayerPrefs.GetInt("Selected Level") + 1));
+             PlayerPrefs.SetInt("Levels Unlocked", Mathf.Max(PlayerPrefs.GetInt("Levels Unlocked", 1), level + 1));
             objectiveComplete.SetActive(true);
             canvas.SetActive(true);
             // Making the bus kinematic stops its physics while the complete screen is up.
