@@ -8,7 +8,7 @@ public class Dailogesbutton : MonoBehaviour {
 	public event Action Touch_down_click;
 	// Use this for initialization
 	void Start () {
-		render=(SpriteRenderer)gameObject.GetComponent<SpriteRenderer>().renderer;
+		render=gameObject.GetComponent<SpriteRenderer>();
 	}
 	
 	// Update is called once per frame

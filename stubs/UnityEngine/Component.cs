@@ -7,7 +7,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
-		public Renderer renderer { get { return GetComponent<Renderer> (); } }
 		public Animation animation { get { return GetComponent<Animation> (); } }
 
 		public override string name {
