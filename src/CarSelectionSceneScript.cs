@@ -143,16 +143,16 @@ public class CarSelectionSceneScript : MonoBehaviour
 
 			// Every per-car array is sized 3, so cars must hold exactly 3 entries or currentIndex
 			// will overrun these arrays.
-			int levelCount = 3;
-			cashValues = new int[levelCount];
-			coinValues = new int[levelCount];
-			carScoreValues = new int[levelCount];
+			int carCount = 3;
+			cashValues = new int[carCount];
+			coinValues = new int[carCount];
+			carScoreValues = new int[carCount];
 
-			steerValues = new int[levelCount];
-			engineValues = new int[levelCount];
+			steerValues = new int[carCount];
+			engineValues = new int[carCount];
 			
-			carSteerValues = new int[levelCount];
-			carEngineValues = new int[levelCount];
+			carSteerValues = new int[carCount];
+			carEngineValues = new int[carCount];
 						
 			totalCash = PlayerPrefs.GetInt ("cash");
 			totalCoins = PlayerPrefs.GetInt ("coins");
@@ -217,8 +217,8 @@ public class CarSelectionSceneScript : MonoBehaviour
 			
 			// Loads index level + 1, while the play button loads index level itself; the two paths
 			// land on different scenes.
-			int sceneCount = PlayerPrefs.GetInt ("level");
-			Application.LoadLevel (sceneCount + 1);
+			int level = PlayerPrefs.GetInt ("level");
+			Application.LoadLevel (level + 1);
 		}
 
 		private void InitializeDialogs ()

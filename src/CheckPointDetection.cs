@@ -10,11 +10,11 @@ public class CheckPointDetection : MonoBehaviour {
 	public Transform CameraMovementPoint;
 	public GameObject Buttons;
 	private GameObject Water;
-	private GameObject GPS;
+	private GameObject gamePlaySound;
 	private bool isCameraMove;
 	// Use this for initialization
 	void Start () {
-		GPS = GameObject.Find("GamePlaySound");
+		gamePlaySound = GameObject.Find("GamePlaySound");
 		
 	}
 	void OnTriggerEnter(Collider other)
@@ -22,7 +22,7 @@ public class CheckPointDetection : MonoBehaviour {
 		// Only objects tagged "Boats" trigger the checkpoint; any other collider is ignored.
 		if (other.gameObject.tag == "Boats") 
 		{
-			GPS.SetActive(false);
+			gamePlaySound.SetActive(false);
 			isCameraMove = true;
 			StaticVariables.isCameraMove = true;
 			gameObject.GetComponent<MeshRenderer>().enabled = false;

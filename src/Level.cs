@@ -18,7 +18,7 @@ public class Level : MonoBehaviour {
 	{
 		NextLevel.nextlev = nextlevel;
 		NextLevel.curlev = this.gameObject;
-		TextAnimation.arr = objective;
+		TextAnimation.objective = objective;
 	}
 	
 	// Update is called once per frame

@@ -16,9 +16,9 @@ public class NightControl : MonoBehaviour
 		// scene. It is switched off here and back on for night levels.
 		rain = GameObject.FindGameObjectsWithTag("Rain");
 
-		for ( int lLevelCount = 0 ; lLevelCount < rain.Length ; lLevelCount++ )
+		for ( int i = 0 ; i < rain.Length ; i++ )
 		{
-			rain[ lLevelCount ].SetActive(false);
+			rain[ i ].SetActive(false);
 		}
 
         // There is no default, so a missing key gives 0, which matches no night level.
@@ -31,9 +31,9 @@ public class NightControl : MonoBehaviour
 			RenderSettings.skybox = night;
 			RenderSettings.ambientLight = Color.gray;
 
-			for ( int lLevelCount = 0 ; lLevelCount < rain.Length ; lLevelCount++ )
+			for ( int i = 0 ; i < rain.Length ; i++ )
 			{
-				rain[ lLevelCount ].SetActive(true);
+				rain[ i ].SetActive(true);
 			}
         }
 		if (selectedLevel == 5)
@@ -41,9 +41,9 @@ public class NightControl : MonoBehaviour
 			RenderSettings.skybox = night;
 			RenderSettings.ambientLight = Color.grey;
 			
-			for ( int lLevelCount = 0 ; lLevelCount < rain.Length ; lLevelCount++ )
+			for ( int i = 0 ; i < rain.Length ; i++ )
 			{
-				rain[ lLevelCount ].SetActive(true);
+				rain[ i ].SetActive(true);
 			}
 		}
 	
@@ -53,9 +53,9 @@ public class NightControl : MonoBehaviour
 			RenderSettings.skybox = night;
 			RenderSettings.ambientLight = Color.grey;
 			
-			for ( int lLevelCount = 0 ; lLevelCount < rain.Length ; lLevelCount++ )
+			for ( int i = 0 ; i < rain.Length ; i++ )
 			{
-				rain[ lLevelCount ].SetActive(true);
+				rain[ i ].SetActive(true);
 			}
         }
 		if (selectedLevel == 8)
@@ -63,9 +63,9 @@ public class NightControl : MonoBehaviour
 			RenderSettings.skybox = night;
 			RenderSettings.ambientLight = Color.grey;
 			
-			for ( int lLevelCount = 0 ; lLevelCount < rain.Length ; lLevelCount++ )
+			for ( int i = 0 ; i < rain.Length ; i++ )
 			{
-				rain[ lLevelCount ].SetActive(true);
+				rain[ i ].SetActive(true);
 			}
 		}
     }

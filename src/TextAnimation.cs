@@ -4,5 +4,5 @@ using UnityEngine;
 /// Objective text of the current level, published by Level.
 /// </summary>
 public class TextAnimation : MonoBehaviour {
-	public static string arr;
+	public static string objective;
 }

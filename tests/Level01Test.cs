@@ -10,7 +10,7 @@ public class Level01Test : HostTest
 		Time.timeScale = 0;
 		Run ("pref Selected Level 2", "load Level01");
 		Assert.Equal (1, Time.timeScale);
-		Assert.Equal ("Objective of level 2", TextAnimation.arr);
+		Assert.Equal ("Objective of level 2", TextAnimation.objective);
 		Assert.Same (Named ("Level3"), NextLevel.nextlev);
 		Assert.Same (Named ("Level2"), NextLevel.curlev);
 	}
