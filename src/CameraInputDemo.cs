@@ -15,7 +15,6 @@ public class CameraInputDemo : MonoBehaviour
 		//the spline has to start moving first before we can pause
         myMove.StartMove();
 				
-		// The spline must start moving before it can be paused.
 		myMove.Pause();
 }
 

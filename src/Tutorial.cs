@@ -76,7 +76,7 @@ public class Tutorial : MonoBehaviour {
         // other counts change nothing.
         if (col.transform.name.Equals("DeliveryMan") && GameConstants.Delivered == true)
         {
-            Debug.Log("Tutorial " + (GameConstants.StopsNum).ToString());
+            Debug.Log("Tutorial " + GameConstants.StopsNum);
             if (GameConstants.StopsNum == 3)
             {
                 controls.GetComponent<Animator>().SetBool("Tut-Default", false);
